@@ -30,13 +30,13 @@ public class PersistentProfileTests
 		Assert.Equal(new[] { false, true, false, false, false }, loadedLevel.badges);
 		Assert.Equal(0, loaded.levelProfiles[0].freeBuildModeUnlocked.Value);
 		Assert.Equal(250, loaded.ingameCredits.Value);
+		Assert.True(loaded.hasPassedOverviewTutorial);
+		Assert.Equal(new[] { false, false, true, false }, loaded.hasShownRankAccomplishedMessage);
+		Assert.Equal(4, loaded.saveGameVersion);
 
 		MemoryStream savedCredits = new MemoryStream();
 		Serializer.Serialize(savedCredits, profile.ingameCredits);
 		Assert.Equal(new byte[] { 8, 250, 1 }, savedCredits.ToArray());
-		Assert.True(loaded.hasPassedOverviewTutorial);
-		Assert.Equal(new[] { false, false, true, false }, loaded.hasShownRankAccomplishedMessage);
-		Assert.Equal(4, loaded.saveGameVersion);
 	}
 
 	[Fact]
